@@ -712,6 +712,8 @@ namespace VellaRia
             // throws. A type other than DDR3/4/5 leaves the previous table in place.
             if (pPeldeBexInfo.DRAMDeviceType != "")
             {
+                // A new header item, so that no grade of an earlier table stays in its row.
+                l = new ListViewItem("    ");
                 if (pPeldeBexInfo.DRAMDeviceType.Substring(0, 4) == "DDR3")
                 {
                     AddSPDTiming_DDR3();
@@ -747,8 +749,7 @@ namespace VellaRia
             listView3.Columns[2].Width = 120;
             listView3.Columns[3].Width = 120;
             listView3.Columns[4].Width = 120;
-            // The shared header item can be re-added only because Clear() above has detached it
-            // from the list.
+            // The header item, made anew in SPDTimingData, is added after Clear() above.
             listView3.Items.Add(l);
             listView3.Items.Add("tCK(ns)");
             listView3.Items.Add("CAS Latency(nCK)");

@@ -9,10 +9,10 @@ namespace VellaRia.Tests
     public class ModuleTests
     {
         [Theory]
-        [InlineData("radioButton_Socket1", "DDR4-1866", "47.923", "SQR-SD4S16G2666SNA", "SO-DIMM", "DDR4 SDRAM", "16GB", "2666", "2 Ranks", "1.2V", "16", "18/24", "WT -40~85C, conformal coat", "8615", "80CE")]
-        [InlineData("radioButton_Socket2", "DDR5-3200A", "47", "D5SO16G4000A1", "SO-DIMM", "DDR5 SDRAM", "16GB", "4000", "1 Rank", "1.1V", "32", "07/25", "N/A", "802C", "802C")]
-        [InlineData("radioButton_Socket3", "DDR3-1066", "50.625", "SQR-UD3N8G1600", "UDIMM", "DDR3 SDRAM", "8GB", "1600", "2 Ranks", "1.5V", "8", "30/15", "N/A", "8615", "80AD")]
-        public void ASocketClickShowsThatModulesSPDAndTimingTable(string socket, string firstGrade, string firstTRC, params string[] fields)
+        [InlineData("radioButton_Socket1", "DDR4-1866", "13-13-13", "47.923", "SQR-SD4S16G2666SNA", "SO-DIMM", "DDR4 SDRAM", "16GB", "2666", "2 Ranks", "1.2V", "16", "18/24", "WT -40~85C, conformal coat", "8615", "80CE")]
+        [InlineData("radioButton_Socket2", "DDR5-3200A", "24-24-24", "47", "D5SO16G4000A1", "SO-DIMM", "DDR5 SDRAM", "16GB", "4000", "1 Rank", "1.1V", "32", "07/25", "N/A", "802C", "802C")]
+        [InlineData("radioButton_Socket3", "DDR3-1066", "7-7-7", "50.625", "SQR-UD3N8G1600", "UDIMM", "DDR3 SDRAM", "8GB", "1600", "2 Ranks", "1.5V", "8", "30/15", "N/A", "8615", "80AD")]
+        public void ASocketClickShowsThatModulesSPDAndTimingTable(string socket, string firstGrade, string firstClocks, string firstTRC, params string[] fields)
         {
             string[] names = { "Part Number: ", "Module Type: ", "Type: ", "Size: ", "Speed(MT/s): ", "Rank: ", "Voltage: ", "Number of Bank: ", "Week - Year: ", "Specific Data: ", "Manufacture: ", "DRAM IC: " };
             using (MainForm form = App.Start())
@@ -22,6 +22,7 @@ namespace VellaRia.Tests
                 Assert.Equal(names.Zip(fields, string.Concat), info.Nodes.Cast<TreeNode>().Select(node => node.Text.TrimEnd('\0')));
                 ListView timing = form.Get<ListView>("listView3");
                 Assert.Equal(firstGrade, timing.Columns[1].Text);
+                Assert.Equal(firstClocks, timing.Items[0].SubItems[1].Text);
                 Assert.Equal(firstTRC, timing.Items[6].SubItems[1].Text);
             }
         }
