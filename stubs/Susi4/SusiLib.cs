@@ -24,7 +24,7 @@ namespace Susi4.APIs
             string folder = Environment.GetEnvironmentVariable("SUSI_SMBUS_DIR");
             if (string.IsNullOrEmpty(folder))
             {
-                folder = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SusiLib).Assembly.CodeBase).LocalPath), "smbus");
+                folder = Path.Combine(Path.GetDirectoryName(typeof(SusiLib).Assembly.Location), "smbus");
             }
             if (!Directory.Exists(folder))
             {
