@@ -13,7 +13,8 @@ using Xunit;
 namespace VellaRia.Tests
 {
     /// <summary>
-    /// A copy of the sample bus in a folder of its own, which the next start of MainForm reads.
+    /// A copy of the sample bus and WMI data in a folder of its own, which the next start of
+    /// MainForm reads.
     /// </summary>
     internal sealed class Bus : IDisposable
     {
@@ -22,11 +23,12 @@ namespace VellaRia.Tests
         public Bus()
         {
             Directory.CreateDirectory(folder);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "smbus")))
+            foreach (string file in new[] { "smbus", "wmi" }.SelectMany(sample => Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, sample))))
             {
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             }
             Environment.SetEnvironmentVariable("SUSI_SMBUS_DIR", folder);
+            Environment.SetEnvironmentVariable("WMI_DIR", folder);
         }
 
         public void Write(string name, string text)
@@ -37,6 +39,7 @@ namespace VellaRia.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("SUSI_SMBUS_DIR", null);
+            Environment.SetEnvironmentVariable("WMI_DIR", null);
             Directory.Delete(folder, true);
         }
     }

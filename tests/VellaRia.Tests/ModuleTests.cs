@@ -56,15 +56,29 @@ namespace VellaRia.Tests
         }
 
         [Fact]
-        public void TheSpeedMessageTellsNoSpeedFromAnUnknownType()
+        public void SystemSpeedShowsTheFirstModulesConfiguredSpeedAndItsTimings()
         {
-            // Mono has no WMI, so the configured speed is not to be had.
             using (MainForm form = App.Start())
             {
-                Assert.Equal("System speed is unsupported in Windows 7.", form.Text("label_SpeedErrorMessage"));
+                Assert.Equal("2666 MHz", form.Text("label_SpeedGrade"));
+                Assert.Equal(new[] { "2666 MHz", "19 nCK", "14.25 ns", "14.25 ns", "32 ns", "46.25 ns" }, form.Get<ListView>("listView2").Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text + " " + item.SubItems[2].Text));
             }
+        }
+
+        [Fact]
+        public void TheSpeedMessageTellsWhyNoSpeedIsShown()
+        {
             using (Bus bus = new Bus())
             {
+                // Windows 7's WMI lacks the property; a machine may list no memory at all.
+                foreach (string instances in new[] { "Capacity=17179869184", "" })
+                {
+                    bus.Write("Win32_PhysicalMemory.txt", instances);
+                    using (MainForm form = App.Start())
+                    {
+                        Assert.Equal("System speed is unsupported in Windows 7.", form.Text("label_SpeedErrorMessage"));
+                    }
+                }
                 bus.Write("50.spd", "00 00 08");
                 using (MainForm form = App.Start())
                 {
