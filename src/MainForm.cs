@@ -343,8 +343,12 @@ namespace VellaRia
             SPDTimingData();
             MemoryInformation();
             pPeldeBexInfo.GetMemoryValue();
-            // Substring(0, 4) requires DRAMDeviceType to have at least four characters.
-            pPeldeBexInfo.GetMemorySpeed(pPeldeBexInfo.DRAMDeviceType.Substring(0, 4));
+            // Substring(0, 4) requires DRAMDeviceType to have at least four characters, so an
+            // empty type (no module read) is skipped, as in SPDTimingData.
+            if (pPeldeBexInfo.DRAMDeviceType != "")
+            {
+                pPeldeBexInfo.GetMemorySpeed(pPeldeBexInfo.DRAMDeviceType.Substring(0, 4));
+            }
             MemoryRuntimeValue();
             // Each reload restarts the 30-second refresh of usage and temperature.
             timer1.Interval = 30000;

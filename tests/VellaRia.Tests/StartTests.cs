@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -17,6 +18,24 @@ namespace VellaRia.Tests
                 Assert.Equal("DDR4 SDRAM", form.Text("textBox_Interface"));
                 Assert.Equal("16GB", form.Text("textBox_Capacity"));
                 Assert.Equal("WT -40~85C, conformal coat", form.Text("textBox_SpecificData").TrimEnd('\0'));
+            }
+        }
+
+        [Fact]
+        public void AStartWithNoModuleAnsweringShowsEmptyFields()
+        {
+            using (new Bus())
+            {
+                foreach (string spd in Directory.GetFiles(Environment.GetEnvironmentVariable("SUSI_SMBUS_DIR"), "*.spd"))
+                {
+                    File.Delete(spd);
+                }
+                using (MainForm form = App.Start())
+                {
+                    Assert.Equal("", form.Text("textBox_Interface"));
+                    Assert.Equal("Not found Type.", form.Text("label_SpeedErrorMessage"));
+                    Assert.Empty(form.Get<ListView>("listView3").Columns);
+                }
             }
         }
 
