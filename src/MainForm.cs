@@ -548,13 +548,14 @@ namespace VellaRia
                     fi.dwTimeout = 0u;
                     FlashWindowEx(ref fi);
                     // A minimized window is only brought back here; the question box appears on a
-                    // later tick, once the window state is Normal.
+                    // later tick, once the window is no longer minimized.
                     if (WindowState == FormWindowState.Minimized)
                     {
                         ShowInTaskbar = true;
                         Show();
+                        WindowState = FormWindowState.Normal;
                     }
-                    else if (WindowState == FormWindowState.Normal)
+                    else
                     {
                         // The flag is cleared before the modal box opens. The WinForms timer keeps
                         // ticking inside the dialog's message loop, and this early return stops a

@@ -55,12 +55,11 @@ namespace VellaRia.Tests
                 form.WindowState = FormWindowState.Minimized;
                 App.Pump(() => !form.Visible);
                 bus.Write("50.temp", "60");
-                // The minimised branch flashes (user32's stand-in) and shows the window, without a box.
+                // The minimised branch flashes (user32's stand-in) and restores the window, without a box.
                 form.Call("timer1_Tick");
                 App.Pump(() => false);
                 Assert.Empty(boxes.Captions);
-                form.WindowState = FormWindowState.Normal;
-                App.Pump(() => form.WindowState == FormWindowState.Normal);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
                 form.Call("timer1_Tick");
                 Assert.Equal(new[] { "Warning" }, boxes.Captions);
             }
