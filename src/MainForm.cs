@@ -268,10 +268,11 @@ namespace VellaRia
             {
                 MessageBox.Show("This tool only supports Advantech platform." + Environment.NewLine + " Please contact ECG PM");
                 Application.Exit();
+                // Exit only posts the shutdown, so the form is not built any further.
+                return;
             }
-            // This code still runs after Application.Exit(), because Exit only posts the shutdown.
             InitializeComponent();
-            notifyIcon = new NotifyIcon();
+            notifyIcon = new NotifyIcon(components);
             notifyIcon.BalloonTipText = "Still running";
             notifyIcon.Text = "PELDEBEX Manager";
             notifyIcon.Icon = Properties.Resources.SQR_16;
@@ -588,7 +589,7 @@ namespace VellaRia
             listView2.Columns.Add("Unit ");
             listView2.Columns[0].Width = 230;
             listView2.Columns[1].Width = 100;
-            listView2.Columns[1].Width = 80;
+            listView2.Columns[2].Width = 80;
             listView2.Items.Add(l2);
             listView2.Items.Add("CAS# Latency (CL)");
             listView2.Items.Add("RAS# to CAS# Delay (tRCD)");
@@ -1058,7 +1059,7 @@ namespace VellaRia
         {
             Show();
             notifyIcon.Visible = false;
-            ShowInTaskbar = false;
+            ShowInTaskbar = true;
             WindowState = FormWindowState.Normal;
         }
 
@@ -1066,7 +1067,7 @@ namespace VellaRia
         {
             Show();
             notifyIcon.Visible = false;
-            ShowInTaskbar = false;
+            ShowInTaskbar = true;
             WindowState = FormWindowState.Normal;
         }
 
