@@ -255,9 +255,8 @@ namespace VellaRia
             try
             {
                 uint num = Susi4.APIs.SusiLib.SusiLibInitialize();
-                // Besides 0, one further return code is also accepted as successful
-                // initialization.
-                if (num != 0 && num != 4294967294u)
+                // A library that is already initialized also counts as success.
+                if (num != SusiStatus.Success && num != SusiStatus.Initialized)
                 {
                     MessageBox.Show("Initialized fail." + Environment.NewLine + "Please contact EIoT AE.");
                     Application.Exit();
@@ -409,7 +408,7 @@ namespace VellaRia
         private void InitializeSMB()
         {
             uint value = 0u;
-            if (Susi4.APIs.SusiBoard.SusiBoardGetValue(196608u, ref value) == 0)
+            if (Susi4.APIs.SusiBoard.SusiBoardGetValue(SusiId.SMBusSupported, ref value) == SusiStatus.Success)
             {
                 for (uint num = 0u; num < 5; num++)
                 {
@@ -491,8 +490,8 @@ namespace VellaRia
                 label_Temp.Visible = false;
                 label22.Visible = false;
                 textBox_temp.Visible = false;
-                // -40 is the gauge MinValue, so the needle rests at the bottom of the scale.
-                aGauge1.Value = Convert.ToSingle(-40);
+                // The needle rests at the bottom of the scale.
+                aGauge1.Value = aGauge1.MinValue;
                 aGauge1.GaugeRanges[0].Color = Color.Gray;
                 aGauge1.GaugeRanges[1].Color = Color.Gray;
                 aGauge1.GaugeRanges[2].Color = Color.Gray;
@@ -541,10 +540,10 @@ namespace VellaRia
                     // size, so this must be set before the call.
                     fi.cbSize = Convert.ToUInt32(Marshal.SizeOf(fi));
                     fi.hwnd = Handle;
-                    // 14 is FLASHW_TIMERNOFG: caption and taskbar button flash until the window
-                    // comes to the foreground. With uCount at maximum the flashing does not stop
-                    // by count, and a zero timeout uses the system cursor blink rate.
-                    fi.dwFlags = 14u;
+                    // Caption and taskbar button flash until the window comes to the foreground.
+                    // With uCount at maximum the flashing does not stop by count, and a zero
+                    // timeout uses the system cursor blink rate.
+                    fi.dwFlags = (uint)flashType.FLASHW_TIMERNOFG;
                     fi.uCount = uint.MaxValue;
                     fi.dwTimeout = 0u;
                     FlashWindowEx(ref fi);
