@@ -307,7 +307,7 @@ namespace VellaRia
                 pPeldeBexInfo = new PeldeBexInfo(Address);
                 pPeldeBexInfo_DM = new PeldeBexInfo(Address);
             }
-            string text = default(string);
+            string text;
             // Part numbers shorter than three characters get a null prefix, which avoids a
             // Substring exception and fails the "SQR" check.
             if (pPeldeBexInfo_DM.ModulePartNumber.Length < 3)
@@ -364,7 +364,7 @@ namespace VellaRia
             Address = addr;
             pPeldeBexInfo_DM = new PeldeBexInfo(Address, subtype);
             ShowTemperature();
-            string text = default(string);
+            string text;
             if (pPeldeBexInfo_DM.ModulePartNumber.Length < 3)
             {
                 text = null;
@@ -412,7 +412,7 @@ namespace VellaRia
             {
                 for (uint num = 0u; num < 5; num++)
                 {
-                    _ = (long)(ulong)value & (1 << (int)num);
+                    _ = value & (1 << (int)num);
                 }
             }
         }
@@ -440,7 +440,7 @@ namespace VellaRia
             // The reading uses Address, which the last Reload or DMReload set; MIReload does not
             // change it.
             Temperature = pPeldeBexInfo_DM.GetTemperature(Address);
-            string text = default(string);
+            string text;
             if (pPeldeBexInfo_DM.ModulePartNumber.Length < 3)
             {
                 text = null;
@@ -469,13 +469,13 @@ namespace VellaRia
                 aGauge1.GaugeRanges[1].StartValue = 0f;
                 // SetTemperature reads the settings file on each call, so one refresh reads it
                 // three times.
-                aGauge1.GaugeRanges[1].EndValue = float.Parse(SetTemperature().ToString());
+                aGauge1.GaugeRanges[1].EndValue = (float)SetTemperature();
                 aGauge1.GaugeRanges[1].Color = Color.Lime;
-                aGauge1.GaugeRanges[2].StartValue = float.Parse(SetTemperature().ToString());
+                aGauge1.GaugeRanges[2].StartValue = (float)SetTemperature();
                 aGauge1.GaugeRanges[2].Color = Color.Red;
                 label_DotC.Text = Temperature.ToString();
                 // Fahrenheit is C × 9 / 5 + 32. For example, 45 °C shows as 113.
-                label_DotF.Text = ((Temperature * 9.0 / 5.0 + 32.0).ToString());
+                label_DotF.Text = (Temperature * 9.0 / 5.0 + 32.0).ToString();
                 aGauge1.Value = Convert.ToSingle(Temperature);
                 textBox_temp.Text = SetTemperature().ToString();
                 label_Temp.Text = "°C";
@@ -521,7 +521,7 @@ namespace VellaRia
                 // This overwrites the shared Temperature field with the value of the last module
                 // checked, not the one shown on the gauge.
                 Temperature = pPeldeBexInfo_temp.GetTemperature(Address_temp);
-                string text = default(string);
+                string text;
                 if (pPeldeBexInfo_temp.ModulePartNumber.Length < 3)
                 {
                     text = null;
@@ -656,7 +656,7 @@ namespace VellaRia
             progressBar2.Minimum = 0;
             // Convert.ToInt16 rounds, so 63.5 becomes 64. A value outside 0–100 makes the
             // ProgressBar throw.
-            progressBar2.Value = (int)Convert.ToInt16(pPeldeBexInfo.RAMinfo.MemoryUsage);
+            progressBar2.Value = Convert.ToInt16(pPeldeBexInfo.RAMinfo.MemoryUsage);
             label_usage.Visible = true;
             label_persent.Visible = true;
             label_usage.Text = "In use: " + num.ToString("0.00") + " GB";
@@ -665,7 +665,7 @@ namespace VellaRia
 
         private void MemoryInformation()
         {
-            string text = default(string);
+            string text;
             if (pPeldeBexInfo.ModulePartNumber.Length < 3)
             {
                 text = null;
