@@ -91,9 +91,9 @@ namespace VellaRia
 
         private ColumnHeader cHeader = new ColumnHeader();
 
-        private ListViewItem l = new ListViewItem("    ");
+        private ListViewItem timingHeaderItem = new ListViewItem("    ");
 
-        private ListViewItem l2 = new ListViewItem("Memory Frequency");
+        private ListViewItem memoryFrequencyItem = new ListViewItem("Memory Frequency");
 
         private Init init;
 
@@ -101,7 +101,7 @@ namespace VellaRia
 
         private byte[] SupportedAddr = new byte[8];
 
-        private bool flag = true;
+        private bool allowOverheatWarning = true;
 
         private double AlertTemperture = 80.0;
 
@@ -254,9 +254,9 @@ namespace VellaRia
         {
             try
             {
-                uint num = Susi4.APIs.SusiLib.SusiLibInitialize();
+                uint status = Susi4.APIs.SusiLib.SusiLibInitialize();
                 // A library that is already initialized also counts as success.
-                if (num != SusiStatus.Success && num != SusiStatus.Initialized)
+                if (status != SusiStatus.Success && status != SusiStatus.Initialized)
                 {
                     MessageBox.Show("Initialized fail." + Environment.NewLine + "Please contact EIoT AE.");
                     Application.Exit();
@@ -307,23 +307,23 @@ namespace VellaRia
                 pPeldeBexInfo = new PeldeBexInfo(Address);
                 pPeldeBexInfo_DM = new PeldeBexInfo(Address);
             }
-            string text;
+            string prefix;
             // Part numbers shorter than three characters get a null prefix, which avoids a
             // Substring exception and fails the "SQR" check.
             if (pPeldeBexInfo_DM.ModulePartNumber.Length < 3)
             {
-                text = null;
+                prefix = null;
             }
             else
             {
-                text = pPeldeBexInfo_DM.ModulePartNumber.Substring(0, 3);
+                prefix = pPeldeBexInfo_DM.ModulePartNumber.Substring(0, 3);
             }
             ShowTemperature();
             Temperature_Notification();
             textBox_PartNumber.Text = pPeldeBexInfo_DM.ModulePartNumber;
             textBox_Interface.Text = pPeldeBexInfo_DM.DRAMDeviceType;
             textBox_Capacity.Text = pPeldeBexInfo_DM.Capacity;
-            if (text == "SQR")
+            if (prefix == "SQR")
             {
                 textBox_SpecificData.Enabled = true;
                 textBox_SpecificData.Text = pPeldeBexInfo_DM.SpecificData;
@@ -364,19 +364,19 @@ namespace VellaRia
             Address = addr;
             pPeldeBexInfo_DM = new PeldeBexInfo(Address, subtype);
             ShowTemperature();
-            string text;
+            string prefix;
             if (pPeldeBexInfo_DM.ModulePartNumber.Length < 3)
             {
-                text = null;
+                prefix = null;
             }
             else
             {
-                text = pPeldeBexInfo_DM.ModulePartNumber.Substring(0, 3);
+                prefix = pPeldeBexInfo_DM.ModulePartNumber.Substring(0, 3);
             }
             textBox_PartNumber.Text = pPeldeBexInfo_DM.ModulePartNumber;
             textBox_Interface.Text = pPeldeBexInfo_DM.DRAMDeviceType;
             textBox_Capacity.Text = pPeldeBexInfo_DM.Capacity;
-            if (text == "SQR")
+            if (prefix == "SQR")
             {
                 textBox_SpecificData.Enabled = true;
                 textBox_SpecificData.Text = pPeldeBexInfo_DM.SpecificData;
@@ -410,9 +410,9 @@ namespace VellaRia
             uint value = 0u;
             if (Susi4.APIs.SusiBoard.SusiBoardGetValue(SusiId.SMBusSupported, ref value) == SusiStatus.Success)
             {
-                for (uint num = 0u; num < 5; num++)
+                for (uint bit = 0u; bit < 5; bit++)
                 {
-                    _ = value & (1 << (int)num);
+                    _ = value & (1 << (int)bit);
                 }
             }
         }
@@ -440,18 +440,18 @@ namespace VellaRia
             // The reading uses Address, which the last Reload or DMReload set; MIReload does not
             // change it.
             Temperature = pPeldeBexInfo_DM.GetTemperature(Address);
-            string text;
+            string prefix;
             if (pPeldeBexInfo_DM.ModulePartNumber.Length < 3)
             {
-                text = null;
+                prefix = null;
             }
             else
             {
-                text = pPeldeBexInfo_DM.ModulePartNumber.Substring(0, 3);
+                prefix = pPeldeBexInfo_DM.ModulePartNumber.Substring(0, 3);
             }
             // The gauge is live when the module reports sensor support, or when an SQR module
             // returns a real reading, meaning anything other than -1000.
-            if (pPeldeBexInfo_DM.SupportTemperature == "yes" || (Temperature != -1000.0 && text == "SQR"))
+            if (pPeldeBexInfo_DM.SupportTemperature == "yes" || (Temperature != -1000.0 && prefix == "SQR"))
             {
                 label_DotC.Visible = true;
                 label_DotF.Visible = true;
@@ -500,7 +500,7 @@ namespace VellaRia
 
         private void Temperature_Notification()
         {
-            if (!flag)
+            if (!allowOverheatWarning)
             {
                 return;
             }
@@ -521,19 +521,19 @@ namespace VellaRia
                 // This overwrites the shared Temperature field with the value of the last module
                 // checked, not the one shown on the gauge.
                 Temperature = pPeldeBexInfo_temp.GetTemperature(Address_temp);
-                string text;
+                string prefix;
                 if (pPeldeBexInfo_temp.ModulePartNumber.Length < 3)
                 {
-                    text = null;
+                    prefix = null;
                 }
                 else
                 {
-                    text = pPeldeBexInfo_temp.ModulePartNumber.Substring(0, 3);
+                    prefix = pPeldeBexInfo_temp.ModulePartNumber.Substring(0, 3);
                 }
                 // -1000 is treated as "no reading". Only modules whose part number starts with
                 // "SQR" can raise the alert. The limit is read again from the settings file on
                 // each check.
-                if (Temperature != -1000.0 && text == "SQR" && Temperature >= SetTemperature())
+                if (Temperature != -1000.0 && prefix == "SQR" && Temperature >= SetTemperature())
                 {
                     FLASHWINFO fi = default(FLASHWINFO);
                     // FlashWindowEx rejects the struct unless cbSize holds its own marshalled
@@ -557,20 +557,21 @@ namespace VellaRia
                     }
                     else
                     {
-                        // The flag is cleared before the modal box opens. The WinForms timer keeps
-                        // ticking inside the dialog's message loop, and this early return stops a
-                        // second warning from stacking on top of the first.
-                        flag = false;
+                        // allowOverheatWarning is cleared before the modal box opens. The WinForms
+                        // timer keeps ticking inside the dialog's message loop, and this early
+                        // return stops a second warning from stacking on top of the first.
+                        allowOverheatWarning = false;
                         if (MessageBox.Show("High Temperature! Memory temperature is over " + AlertTemperture + "°C . \nCOOL DOWN SYSTEM\n\nDo you allow overheat notificaitons?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
                         {
                             // Answering No leaves notifications off until the alert temperature
-                            // text box is edited again, which sets the flag back to true.
-                            flag = false;
+                            // text box is edited again, which sets allowOverheatWarning back to
+                            // true.
+                            allowOverheatWarning = false;
                             return;
                         }
                         // Answering Yes re-arms the alert. The return means at most one module
                         // warns per pass, even if several are over the limit.
-                        flag = true;
+                        allowOverheatWarning = true;
                         Focus();
                         return;
                     }
@@ -589,7 +590,7 @@ namespace VellaRia
             listView2.Columns[0].Width = 230;
             listView2.Columns[1].Width = 100;
             listView2.Columns[2].Width = 80;
-            listView2.Items.Add(l2);
+            listView2.Items.Add(memoryFrequencyItem);
             listView2.Items.Add("CAS# Latency (CL)");
             listView2.Items.Add("RAS# to CAS# Delay (tRCD)");
             listView2.Items.Add("RAS# Precharge (tRP)");
@@ -648,7 +649,7 @@ namespace VellaRia
         {
             pPeldeBexInfo.GetMemoryValue();
             // In-use size is total minus free. For example, 15.87 − 6.12 gives "In use: 9.75 GB".
-            double num = pPeldeBexInfo.RAMinfo.TotalMemorySize - pPeldeBexInfo.RAMinfo.FreeMemorySize;
+            double inUse = pPeldeBexInfo.RAMinfo.TotalMemorySize - pPeldeBexInfo.RAMinfo.FreeMemorySize;
             label_FreeMemorySize.Visible = true;
             label_FreeMemorySize.Text = pPeldeBexInfo.RAMinfo.FreeMemorySize.ToString("0.00") + " GB";
             progressBar2.Visible = true;
@@ -659,20 +660,20 @@ namespace VellaRia
             progressBar2.Value = Convert.ToInt16(pPeldeBexInfo.RAMinfo.MemoryUsage);
             label_usage.Visible = true;
             label_persent.Visible = true;
-            label_usage.Text = "In use: " + num.ToString("0.00") + " GB";
+            label_usage.Text = "In use: " + inUse.ToString("0.00") + " GB";
             label_persent.Text = pPeldeBexInfo.RAMinfo.MemoryUsage + " %";
         }
 
         private void MemoryInformation()
         {
-            string text;
+            string prefix;
             if (pPeldeBexInfo.ModulePartNumber.Length < 3)
             {
-                text = null;
+                prefix = null;
             }
             else
             {
-                text = pPeldeBexInfo.ModulePartNumber.Substring(0, 3);
+                prefix = pPeldeBexInfo.ModulePartNumber.Substring(0, 3);
             }
             // Node indices 0–11 follow the child order built in InitializeComponent. Index 9 is
             // Specific Data, which is why it is set last.
@@ -689,11 +690,11 @@ namespace VellaRia
             treeView_GeneralInfo.Nodes[0].Nodes[11].Text = "DRAM IC: " + pPeldeBexInfo.RAMinfo.DRAMIC;
             // A null prefix (part number under three characters) leaves the field label without a
             // value.
-            if (text == null)
+            if (prefix == null)
             {
                 treeView_GeneralInfo.Nodes[0].Nodes[9].Text = "Specific Data: ";
             }
-            else if (text == "SQR")
+            else if (prefix == "SQR")
             {
                 if (pPeldeBexInfo.SpecificData.IndexOf('\0') == 0)
                 {
@@ -718,7 +719,7 @@ namespace VellaRia
             if (pPeldeBexInfo.DRAMDeviceType != "")
             {
                 // A new header item, so that no grade of an earlier table stays in its row.
-                l = new ListViewItem("    ");
+                timingHeaderItem = new ListViewItem("    ");
                 if (pPeldeBexInfo.DRAMDeviceType.Substring(0, 4) == "DDR3")
                 {
                     AddSPDTiming_DDR3();
@@ -755,7 +756,7 @@ namespace VellaRia
             listView3.Columns[3].Width = 120;
             listView3.Columns[4].Width = 120;
             // The header item, made anew in SPDTimingData, is added after Clear() above.
-            listView3.Items.Add(l);
+            listView3.Items.Add(timingHeaderItem);
             listView3.Items.Add("tCK(ns)");
             listView3.Items.Add("CAS Latency(nCK)");
             listView3.Items.Add("tRCD(ns)");
@@ -809,7 +810,7 @@ namespace VellaRia
             listView3.Columns[4].Width = 120;
             listView3.Columns[5].Width = 120;
             listView3.Columns[6].Width = 120;
-            listView3.Items.Add(l);
+            listView3.Items.Add(timingHeaderItem);
             listView3.Items.Add("tCK(ns)");
             listView3.Items.Add("CAS Latency(nCK)");
             listView3.Items.Add("tRCD(ns)");
@@ -883,7 +884,7 @@ namespace VellaRia
             {
                 listView3.Columns[i].Width = 120;
             }
-            listView3.Items.Add(l);
+            listView3.Items.Add(timingHeaderItem);
             listView3.Items.Add("tCK(ns)");
             listView3.Items.Add("CAS Latency(nCK)");
             listView3.Items.Add("tRCD(ns)");
@@ -1076,14 +1077,14 @@ namespace VellaRia
             System.Diagnostics.Process.Start("http://www2.advantech.com/embedded-boards-design-in-services/embeddedModule/Software-utility.aspx");
         }
 
-        protected void textBox1_TextChanged(object sender, EventArgs e)
+        protected void textBox_temp_TextChanged(object sender, EventArgs e)
         {
             try
             {
-                flag = true;
+                allowOverheatWarning = true;
                 // Only whole numbers from 0 to 85 inclusive are stored. Non-numeric text makes
                 // Convert.ToInt32 throw, and the catch shows the same range warning. Any edit sets
-                // the flag back to true.
+                // allowOverheatWarning back to true.
                 if (Convert.ToInt32(textBox_temp.Text) <= 85 && Convert.ToInt32(textBox_temp.Text) >= 0)
                 {
                     IniManager iniManager = new IniManager(Application.StartupPath + "/Alert Temperture.ini");
@@ -1580,7 +1581,7 @@ namespace VellaRia
             textBox_temp.Name = "textBox_temp";
             textBox_temp.Size = new Size(39, 27);
             textBox_temp.TabIndex = 14;
-            textBox_temp.TextChanged += new System.EventHandler(textBox1_TextChanged);
+            textBox_temp.TextChanged += new System.EventHandler(textBox_temp_TextChanged);
             linkLabel1.AutoSize = true;
             linkLabel1.Font = new Font("Calibri", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             linkLabel1.Location = new Point(268, 416);
